@@ -27,6 +27,11 @@ namespace KJReport_2_0
 
     public class ReportDocument : PrintDocument
     {
+        /// <summary>
+        /// Page units in the print unit, a hundredth of an inch.
+        /// </summary>
+        float m_fUnit;
+
         DataView m_DataSource;
         int m_nRow;
 
@@ -82,28 +87,53 @@ namespace KJReport_2_0
                 Columns.Clear();
             for (int i = Columns.Count; i < m_DataSource.Table.Columns.Count; ++i)
                 Columns.Add(new ReportColumn { Name = m_DataSource.Table.Columns[i].ColumnName });
-        }
+        } // DoAutoDiscover.
 
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             m_nRow = 0;
             base.OnBeginPrint(e);
-        }
+        } // OnBeginPrint.
 
+        /// <summary>
+        /// Mono's preview draws each page on a bitmap of the paper's upright size, so a landscape
+        /// page is given to it as an upright paper of the turned size.
+        /// </summary>
+        protected override void OnQueryPageSettings(QueryPageSettingsEventArgs e)
+        {
+            base.OnQueryPageSettings(e);
+            if (PrintController.IsPreview && e.PageSettings.Landscape)
+            {
+                PaperSize paper = e.PageSettings.PaperSize;
+                e.PageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+                e.PageSettings.Landscape = false;
+            }
+        } // OnQueryPageSettings.
+
+        /// <summary>
+        /// One page: the date line, titles, column header and as many rows as fit, then the footer.
+        /// </summary>
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
 
+            // Mono's libgdiplus places text right on the preview's bitmap only in its pixels (a
+            // hundredth of an inch each) and on the printer only in points. Mono's PageBounds stays
+            // upright on a landscape page; MarginBounds turns.
             Graphics g = e.Graphics;
-            float fLeft = e.PageBounds.Left + MarginLeft;
-            float fRight = e.PageBounds.Right - MarginRight;
-            float fTop = e.PageBounds.Top + MarginTop;
-            float fBottom = e.PageBounds.Bottom - MarginBottom - Font.GetHeight(g);
+            g.PageUnit = PrintController.IsPreview ? GraphicsUnit.Display : GraphicsUnit.Point;
+            m_fUnit = PrintController.IsPreview ? 1f : 0.72f;
+            float fLeft = MarginLeft * m_fUnit;
+            float fRight = (e.MarginBounds.Right + e.PageSettings.Margins.Right - MarginRight) * m_fUnit;
+            float fTop = MarginTop * m_fUnit;
+            float fBottom = (e.MarginBounds.Bottom + e.PageSettings.Margins.Bottom - MarginBottom) * m_fUnit;
+            g.SetClip(RectangleF.FromLTRB(fLeft, fTop, fRight, fBottom));
+            // The rows end above the footer's line.
+            fBottom -= Font.GetHeight(g);
             float fLine = Font.GetHeight(g) * LineHeightPercent / 100f;
             float y = fTop;
 
-            using (StringFormat right = new StringFormat { Alignment = StringAlignment.Far })
-                g.DrawString(UpTitleRight, Font, Brushes.Black, new RectangleF(fLeft, y, fRight - fLeft, fLine), right);
+            DrawCell(g, UpTitleRight, Font, new RectangleF(fLeft, y, fRight - fLeft, fLine), ColumnJustification.right);
             y += fLine;
             y = DrawTitle(g, Title, FontTitle, fLeft, y);
             y = DrawTitle(g, SubTitle, FontSubTitle, fLeft, y);
@@ -125,7 +155,7 @@ namespace KJReport_2_0
 
             g.DrawString(FooterLeft, Font, Brushes.Black, fLeft, fBottom);
             e.HasMorePages = m_nRow < m_DataSource.Count;
-        }
+        } // OnPrintPage.
 
         float DrawTitle(Graphics g, string A_strText, Font A_Font, float x, float y)
         {
@@ -133,26 +163,37 @@ namespace KJReport_2_0
                 return y;
             g.DrawString(A_strText, A_Font, Brushes.Black, x, y);
             return y + A_Font.GetHeight(g);
-        }
+        } // DrawTitle.
 
         /// <summary>
-        /// One table line: each visible column's text clipped to its width and aligned.
+        /// One table line: each visible column's text in its width and alignment.
         /// </summary>
         void DrawLine(Graphics g, Font A_Font, float x, float y, float A_fHeight, Func<int, string> A_Text)
         {
-            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+            for (int i = 0; i < Columns.Count; ++i)
             {
-                format.LineAlignment = StringAlignment.Center;
-                format.Trimming = StringTrimming.Character;
-                for (int i = 0; i < Columns.Count; ++i)
-                {
-                    if (!Columns[i].Visible)
-                        continue;
-                    format.Alignment = Columns[i].Align == ColumnJustification.right ? StringAlignment.Far : StringAlignment.Near;
-                    g.DrawString(A_Text(i), A_Font, Brushes.Black, new RectangleF(x, y, Columns[i].Width, A_fHeight), format);
-                    x += Columns[i].Width;
-                }
+                if (!Columns[i].Visible)
+                    continue;
+                DrawCell(g, A_Text(i), A_Font, new RectangleF(x, y, Columns[i].Width * m_fUnit, A_fHeight), Columns[i].Align);
+                x += Columns[i].Width * m_fUnit;
             }
-        }
+        } // DrawLine.
+
+        /// <summary>
+        /// A text on one line, clipped to the cell, with a small gap at its sides as in GDI+
+        /// (libgdiplus puts right-aligned text flush with the edge and its last letter past it).
+        /// </summary>
+        void DrawCell(Graphics g, string A_strText, Font A_Font, RectangleF A_Cell, ColumnJustification A_Align)
+        {
+            using (Region page = g.Clip)
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
+            {
+                format.Alignment = A_Align == ColumnJustification.right ? StringAlignment.Far : StringAlignment.Near;
+                format.LineAlignment = StringAlignment.Center;
+                g.IntersectClip(A_Cell);
+                g.DrawString(A_strText, A_Font, Brushes.Black, RectangleF.Inflate(A_Cell, -2 * m_fUnit, 0), format);
+                g.Clip = page;
+            }
+        } // DrawCell.
     }
 }
