@@ -30,7 +30,17 @@ namespace SprzedazWgAsortymentuExt.Tests
         public static readonly string Port = Env("ZEST_DB_PORT", "5432");
         public static readonly string User = Env("ZEST_DB_USER", "zestawienie");
         public static readonly string Password = Env("ZEST_DB_PASSWORD", "zestawienie");
-        public static readonly string Database = Env("ZEST_TEST_DB", "zestawienie_test");
+        static readonly string m_strDatabasePrefix = Env("ZEST_TEST_DB", "zestawienie_test");
+        static int m_nDatabase;
+
+        /// <summary>
+        /// Each Reset makes a database of a new name: Npgsql keeps the type numbers it read for a
+        /// connection string, and citext gets another one in a new database.
+        /// </summary>
+        public static string Database
+        {
+            get { return m_strDatabasePrefix + "_" + m_nDatabase; }
+        }
 
         /// <summary>
         /// The host's OLE DB string for the scratch database.
@@ -61,6 +71,8 @@ namespace SprzedazWgAsortymentuExt.Tests
         {
             string strDir = AppDomain.CurrentDomain.BaseDirectory;
             NpgsqlConnection.ClearAllPools();
+            Sql("DROP DATABASE IF EXISTS " + Database + " WITH (FORCE)", "postgres");
+            ++m_nDatabase;
             Sql("DROP DATABASE IF EXISTS " + Database + " WITH (FORCE)", "postgres");
             Sql("CREATE DATABASE " + Database, "postgres");
             Sql(File.ReadAllText(Path.Combine(strDir, "schema.sql")));

@@ -2,7 +2,9 @@
 // a data column through SortedColumn/SortAscent/MakeSort (also on a header click), keeps the
 // widths the user gives its columns in the registry, and sets its row height.
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -10,7 +12,7 @@ namespace Dalrilin
 {
     public class GridView : DataGrid
     {
-        int m_nRowHeight;
+        HScrollBar m_HScroll = new HScrollBar { Visible = false, Maximum = Int32.MaxValue };
 
         /// <summary>
         /// The view that DataSource was set to: row i of the view is row i of the grid.
@@ -37,68 +39,64 @@ namespace Dalrilin
 
         public int RowLines { get; set; } = 1;
 
-        public int RowHeight
-        {
-            get { return m_nRowHeight; }
-            set
-            {
-                m_nRowHeight = value;
-                PreferredRowHeight = value;
-                foreach (DataGridTableStyle style in TableStyles)
-                    style.PreferredRowHeight = value;
-            }
-        }
+        /// <summary>
+        /// The height of the rows, given to each table style added; the rows take it when they are
+        /// made (on binding and on sorting).
+        /// </summary>
+        public int RowHeight { get; set; }
 
         public int Count
         {
-            get { return dataView == null ? 0 : dataView.Count; }
+            get { return dataView.Count; }
         }
 
         public GridView()
         {
-            m_nRowHeight = PreferredRowHeight;
-            TableStyles.CollectionChanged += delegate (object sender, System.ComponentModel.CollectionChangeEventArgs e)
+            RowHeight = PreferredRowHeight;
+            // Set without the change event: Mono's DataGrid, on it, ends the edit of the current
+            // (checkbox) cell and fails when the grid has no rows.
+            TableStyles.CollectionChanged += delegate (object sender, CollectionChangeEventArgs e)
             {
-                DataGridTableStyle style = e.Element as DataGridTableStyle;
-                if (e.Action == System.ComponentModel.CollectionChangeAction.Add && style != null)
-                    style.PreferredRowHeight = m_nRowHeight;
+                if (e.Action == CollectionChangeAction.Add)
+                    typeof(DataGridTableStyle).GetField("preferredrow_height", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .SetValue(e.Element, RowHeight);
             };
-        }
+
+            // frmMain takes the horizontal offset from the grid's child of type HScrollBar and follows
+            // Scroll; Mono's DataGrid has a scroll bar of its own type and raises no Scroll, so a hidden
+            // HScrollBar carries the offset and Scroll is raised when it changes.
+            Controls.Add(m_HScroll);
+            HorizScrollBar.ValueChanged += delegate
+            {
+                m_HScroll.Value = HorizScrollBar.Value;
+                OnScroll(EventArgs.Empty);
+            };
+        } // GridView.
 
         protected override void OnDataSourceChanged(EventArgs e)
         {
             dataView = DataSource as DataView;
             base.OnDataSourceChanged(e);
-        }
+        } // OnDataSourceChanged.
 
         /// <summary>
         /// Orders the view by the SortedColumn-th data column, ascending or descending by SortAscent.
         /// </summary>
         public void MakeSort()
         {
-            DataGridColumnStyle column = DataColumnStyle(SortedColumn);
+            string strSort = string.Empty;
+            int nColumn = 0;
 
-            if (dataView != null)
-                dataView.Sort = column == null ? string.Empty : column.MappingName + (SortAscent ? " ASC" : " DESC");
+            foreach (DataGridColumnStyle column in TableStyles[0].GridColumnStyles)
+            {
+                if (column.HeaderText.Length > 0 && ++nColumn == SortedColumn)
+                    strSort = column.MappingName + (SortAscent ? " ASC" : " DESC");
+            }
+            dataView.Sort = strSort;
             Invalidate();
 
             SortChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// The nIndex-th column with a header (from 1), or null.
-        /// </summary>
-        DataGridColumnStyle DataColumnStyle(int A_nIndex)
-        {
-            if (A_nIndex < 1 || TableStyles.Count < 1)
-                return null;
-            foreach (DataGridColumnStyle column in TableStyles[0].GridColumnStyles)
-            {
-                if (column.HeaderText.Length > 0 && --A_nIndex == 0)
-                    return column;
-            }
-            return null;
-        }
+        } // MakeSort.
 
         /// <summary>
         /// A click on a data column's header sorts by it; a second click on the sorted column reverses the order.
@@ -108,32 +106,38 @@ namespace Dalrilin
             base.OnMouseDown(e);
 
             HitTestInfo hit = HitTest(e.X, e.Y);
-            if (e.Button != MouseButtons.Left || hit.Type != HitTestType.ColumnHeader || TableStyles.Count < 1)
+            GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
+            if (e.Button != MouseButtons.Left || hit.Type != HitTestType.ColumnHeader || columns[hit.Column].HeaderText.Length == 0)
                 return;
 
-            int nIndex = 0;
-            for (int i = 0; i <= hit.Column && i < TableStyles[0].GridColumnStyles.Count; ++i)
+            int nColumn = 0;
+            for (int i = 0; i <= hit.Column; ++i)
             {
-                if (TableStyles[0].GridColumnStyles[i].HeaderText.Length > 0)
-                    ++nIndex;
+                if (columns[i].HeaderText.Length > 0)
+                    ++nColumn;
             }
-            if (TableStyles[0].GridColumnStyles[hit.Column].HeaderText.Length == 0)
-                return;
-
-            SortAscent = nIndex == SortedColumn ? !SortAscent : true;
-            SortedColumn = nIndex;
+            SortAscent = nColumn != SortedColumn || !SortAscent;
+            SortedColumn = nColumn;
             MakeSort();
-        }
+        } // OnMouseDown.
 
         /// <summary>
-        /// Keeps a width the user gave a column (called by the column once it is in the grid).
+        /// Mono's DataGrid shows its first columns again after a layout (a resize, a column width
+        /// change) but leaves its scroll bar where it was; the bar goes back to the start too.
         /// </summary>
-        internal void SaveColumnWidth(string A_strHeader, int A_nWidth)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            if (string.IsNullOrEmpty(RegisterPrefsPath) || A_strHeader.Length == 0)
-                return;
+            base.OnLayout(e);
+            HorizScrollBar.Value = 0;
+        } // OnLayout.
+
+        /// <summary>
+        /// Keeps the width the user gave a column.
+        /// </summary>
+        internal void ColumnWidthChanged(DataGridColumnStyle A_Column)
+        {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegisterPrefsPath))
-                key.SetValue(A_strHeader, A_nWidth);
-        }
+                key.SetValue(A_Column.HeaderText, A_Column.Width);
+        } // ColumnWidthChanged.
     }
 }

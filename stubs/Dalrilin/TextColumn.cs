@@ -1,5 +1,6 @@
 // Working replacement of the Dalrilin grid library's text column: paints the cell's value through
-// String.Format(StringFormat, value), aligned by StringAlignment, in the given font.
+// String.Format(StringFormat, value), aligned by StringAlignment, in the given font and the table
+// style's colours; keeps the width the user gives it through its grid.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,20 +28,18 @@ namespace Dalrilin
         {
             m_Grid = A_Grid;
             m_Font = A_Font;
+            // Only a width given once the column is in the grid is the user's.
             WidthChanged += delegate
             {
-                // Only a width given once the column is in the grid is the user's.
                 if (DataGridTableStyle != null)
-                    m_Grid.SaveColumnWidth(HeaderText, Width);
+                    m_Grid.ColumnWidthChanged(this);
             };
-        }
+        } // TextColumn.
 
-        internal string GetText(object A_Value)
+        string GetText(object A_Value)
         {
-            if (A_Value == null || A_Value is DBNull)
-                return string.Empty;
-            return StringFormat.Length == 0 ? A_Value.ToString() : String.Format(StringFormat, A_Value);
-        }
+            return StringFormat.Length == 0 ? Convert.ToString(A_Value) : String.Format(StringFormat, A_Value);
+        } // GetText.
 
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum,
             Brush backBrush, Brush foreBrush, bool alignToRight)
@@ -53,48 +52,47 @@ namespace Dalrilin
                 format.Trimming = StringTrimming.EllipsisCharacter;
                 g.DrawString(GetText(GetColumnValueAtRow(source, rowNum)), m_Font, foreBrush, bounds, format);
             }
-        }
+        } // Paint.
 
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, bool alignToRight)
         {
-            DataGridTableStyle style = DataGridTableStyle;
-            using (Brush back = new SolidBrush(rowNum % 2 == 1 ? style.AlternatingBackColor : style.BackColor))
-            using (Brush fore = new SolidBrush(style.ForeColor))
+            using (Brush back = new SolidBrush(DataGridTableStyle.BackColor))
+            using (Brush fore = new SolidBrush(DataGridTableStyle.ForeColor))
                 Paint(g, bounds, source, rowNum, back, fore, alignToRight);
-        }
+        } // Paint.
 
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum)
         {
             Paint(g, bounds, source, rowNum, false);
-        }
+        } // Paint.
 
         protected override void Abort(int rowNum)
         {
-        }
+        } // Abort.
 
         protected override bool Commit(CurrencyManager dataSource, int rowNum)
         {
             return true;
-        }
+        } // Commit.
 
         protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly,
             string displayText, bool cellIsVisible)
         {
-        }
+        } // Edit.
 
         protected override int GetMinimumHeight()
         {
             return m_Font.Height;
-        }
+        } // GetMinimumHeight.
 
         protected override int GetPreferredHeight(Graphics g, object value)
         {
             return m_Font.Height;
-        }
+        } // GetPreferredHeight.
 
         protected override Size GetPreferredSize(Graphics g, object value)
         {
             return new Size(TextRenderer.MeasureText(GetText(value), m_Font).Width, m_Font.Height);
-        }
+        } // GetPreferredSize.
     }
 }
