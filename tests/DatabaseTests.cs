@@ -53,6 +53,7 @@ namespace SprzedazWgAsortymentuExt.Tests
             { "cecha", () => 1 },
             { "cecha bez towarów", () => 2 },
             { "magazyn", () => 2 },
+            { "magazyn bez dokumentów", () => 99 },
             { "nazwa od początku", () => new ProduktContainer { Type = 1, Name = "wo", NameStart = true } },
             { "nazwa w środku", () => new ProduktContainer { Type = 1, Name = "OR" } },
             { "nazwa z apostrofem", () => new ProduktContainer { Type = 1, Name = "l'Or" } },
@@ -71,6 +72,7 @@ namespace SprzedazWgAsortymentuExt.Tests
         [InlineData("lCecha", "cecha", "Czekolada l'Orange,Woda mineralna", "16,000", 127)]
         [InlineData("lCecha", "cecha bez towarów", "(Usługa jednorazowa),Czekolada l'Orange,Skrzynka zwrotna,Sok jabłkowy,Transport,Woda mineralna,Zestaw prezentowy", "27,000", 180)]
         [InlineData("lMagazyn", "magazyn", "Czekolada l'Orange,Skrzynka zwrotna,Woda mineralna,Zestaw prezentowy", "10,000", 27)]
+        [InlineData("lMagazyn", "magazyn bez dokumentów", "", "0,000", 0)]
         [InlineData("lTowar", "nazwa od początku", "Woda mineralna", "12,000", 120)]
         [InlineData("lTowar", "nazwa w środku", "(Usługa jednorazowa),Czekolada l'Orange,Transport", "6,000", 7)]
         [InlineData("lTowar", "nazwa z apostrofem", "Czekolada l'Orange", "4,000", 7)]
