@@ -12,5 +12,4 @@ namespace SprzedazWgAsortymentuExt
     public class frmCecha : Form { public frmCecha(OleDbConnection A_c, int A_n) { } public int IdCechy { get; } public string Opis { get; } }
     public class frmMagazyn : Form { public frmMagazyn(OleDbConnection A_c, int A_n) { } public int IdMagazynu { get; } public string Opis { get; } }
     public class frmTowar : Form { public frmTowar(OleDbConnection A_c, ProduktContainer A_pc) { } }
-    public class frmParametry : Form { public frmParametry(ref ColumnDescription[] A_ar) { } }
 }
