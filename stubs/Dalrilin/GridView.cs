@@ -80,6 +80,15 @@ namespace Dalrilin
         } // OnDataSourceChanged.
 
         /// <summary>
+        /// Mono's DataGrid starts editing the current cell on entering and fails when the grid has no rows.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (dataView?.Count != 0)
+                base.OnEnter(e);
+        } // OnEnter.
+
+        /// <summary>
         /// Orders the view by the SortedColumn-th data column, ascending or descending by SortAscent.
         /// </summary>
         public void MakeSort()
