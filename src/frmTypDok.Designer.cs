@@ -40,7 +40,6 @@ namespace SprzedazWgAsortymentuExt
             // 
             // cmdOk
             // 
-            this.cmdOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdOk.Location = new System.Drawing.Point(176, 362);
             this.cmdOk.Name = "cmdOk";
             this.cmdOk.Size = new System.Drawing.Size(76, 26);

@@ -45,7 +45,7 @@ namespace SprzedazWgAsortymentuExt
             myCheckListBox.Items.Add(new DocType(2, 1, "FSd", "Faktura sprzedaży detaliczna"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 2 && A_DocType.SubType == 1));
             myCheckListBox.Items.Add(new DocType(2, 3, "FSzal", "Faktura sprzedaży zaliczkowa"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 2 && A_DocType.SubType == 3));
             myCheckListBox.Items.Add(new DocType(2, 2, "FSz", "Faktura sprzedaży zbiorcza"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 2 && A_DocType.SubType == 2));
-            myCheckListBox.Items.Add(new DocType(4, 0, "FSz", "Rachunek sprzedaży"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 4 && A_DocType.SubType == 0));
+            myCheckListBox.Items.Add(new DocType(4, 0, "RS", "Rachunek sprzedaży"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 4 && A_DocType.SubType == 0));
             myCheckListBox.Items.Add(new DocType(6, 0, "KFS", "Korekta faktury VAT sprzedaży"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 6 && A_DocType.SubType == 0));
             myCheckListBox.Items.Add(new DocType(6, 1, "KFSn", "Korekta faktury sprzedaży do nieistniejącego"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 6 && A_DocType.SubType == 1));
             myCheckListBox.Items.Add(new DocType(21, 0, "PA", "Paragon"), m_bAllSelected || m_DocTypes.Exists(A_DocType => A_DocType.Type == 21 && A_DocType.SubType == 0));
@@ -116,6 +116,8 @@ namespace SprzedazWgAsortymentuExt
             {
                 m_bAllSelected = true;
             }
+            // The button itself has no DialogResult: Mono closes a modal form as soon as one is set.
+            DialogResult = DialogResult.OK;
         }
     }
 }
