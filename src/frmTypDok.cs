@@ -116,6 +116,8 @@ namespace SprzedazWgAsortymentuExt
             {
                 m_bAllSelected = true;
             }
+            // The button itself has no DialogResult: Mono closes a modal form as soon as one is set.
+            DialogResult = DialogResult.OK;
         }
     }
 }
