@@ -1,36 +1,17 @@
-using System;
 using System.Data.OleDb;
-using System.Windows.Forms;
 
 namespace SprzedazWgAsortymentuExt
 {
-    public partial class frmCecha : Form
+    public class frmCecha : frmSlownik
     {
-        OleDbConnection m_Connection;
-
-        int m_nIdCechy;
-
         public int IdCechy
         {
-            get { return (int)lbLista.SelectedValue; }
-        }
-
-        public string Opis
-        {
-            get { return lbLista.Text; }
+            get { return Id; }
         }
 
         public frmCecha(OleDbConnection A_Connection, int A_nIdCechy)
+            : base(A_Connection, "SELECT ctw_Id, ctw_Nazwa FROM sl_CechaTw ORDER BY ctw_Nazwa", "(dowolna)", A_nIdCechy, "Cecha towaru")
         {
-            InitializeComponent();
-
-            m_Connection = A_Connection;
-            m_nIdCechy = A_nIdCechy;
         } // Konstruktor.
-
-        private void FrmCechaLoad(object sender, EventArgs e)
-        {
-            Slownik.WypelnijListe(lbLista, m_Connection, "SELECT ctw_Id, ctw_Nazwa FROM sl_CechaTw ORDER BY ctw_Nazwa", "(dowolna)", m_nIdCechy);
-        } // FrmCechaLoad.
     }
 }

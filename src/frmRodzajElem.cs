@@ -19,7 +19,8 @@ namespace SprzedazWgAsortymentuExt
         }
 
         /// <summary>
-        /// "(dowolny)", gdy zaznaczone są wszystkie rodzaje, inaczej nazwy zaznaczonych.
+        /// "(dowolny)", gdy zaznaczone są wszystkie rodzaje, "(żaden)", gdy żaden (etykieta nie może
+        /// zostać pusta, bo nie dałoby się jej kliknąć), inaczej nazwy zaznaczonych.
         /// </summary>
         public string Opis
         {
@@ -27,7 +28,8 @@ namespace SprzedazWgAsortymentuExt
             {
                 if (RodzajeElem.All(A_bZaznaczony => A_bZaznaczony))
                     return "(dowolny)";
-                return string.Join(", ", Pola.Where(A_Pole => A_Pole.Checked).Select(A_Pole => A_Pole.Text));
+                string strOpis = string.Join(", ", Pola.Where(A_Pole => A_Pole.Checked).Select(A_Pole => A_Pole.Text));
+                return strOpis.Length > 0 ? strOpis : "(żaden)";
             }
         }
 

@@ -91,8 +91,8 @@ namespace SprzedazWgAsortymentuExt
             if (!bCoJest)
             {
                 MessageBox.Show(this, "Należy wybrać conajmniej jeden typ dokumentu.", "Brak wartości", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // Setting None overrides the OK result of the button, so ShowDialog does not
-                // return.
+                // No result is set, so ShowDialog does not return; OK is set below, once a type
+                // is chosen.
                 DialogResult = DialogResult.None;
                 return;
             }

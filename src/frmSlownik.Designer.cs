@@ -1,12 +1,12 @@
 namespace SprzedazWgAsortymentuExt
 {
-    partial class frmCecha
+    partial class frmSlownik
     {
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.ListBox lbLista;
-        private System.Windows.Forms.Button cmdOk;
-        private System.Windows.Forms.Button cmdCancel;
+        protected System.Windows.Forms.ListBox lbLista;
+        protected System.Windows.Forms.Button cmdOk;
+        protected System.Windows.Forms.Button cmdCancel;
 
         protected override void Dispose(bool disposing)
         {
@@ -52,7 +52,7 @@ namespace SprzedazWgAsortymentuExt
             this.cmdCancel.Text = "Anuluj";
             this.cmdCancel.UseVisualStyleBackColor = true;
             // 
-            // frmCecha
+            // frmSlownik
             // 
             this.AcceptButton = this.cmdOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -65,10 +65,9 @@ namespace SprzedazWgAsortymentuExt
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmCecha";
+            this.Name = "frmSlownik";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Cecha towaru";
-            this.Load += new System.EventHandler(this.FrmCechaLoad);
+            this.Load += new System.EventHandler(this.FrmSlownikLoad);
             this.ResumeLayout(false);
         }
     }
