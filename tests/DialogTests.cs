@@ -139,6 +139,12 @@ namespace SprzedazWgAsortymentuExt.Tests
                 });
                 Assert.False(bUsluga);
                 Assert.Equal("(dowolny)", label.Text);
+
+                // With no kind the label keeps a text to click.
+                Pick(form, "LRodzajElementuClick", "frmRodzajElem", f =>
+                    Get<CheckBox>(f, "chkTowar").Checked = Get<CheckBox>(f, "chkUsluga").Checked =
+                    Get<CheckBox>(f, "chkOpakowanie").Checked = Get<CheckBox>(f, "chkKomplet").Checked = false);
+                Assert.Equal("(żaden)", label.Text);
             });
         }
 
