@@ -84,14 +84,18 @@ namespace SprzedazWgAsortymentuExt.Tests
                         .Where(p => p.LastWriteTime >= dtStart).OrderBy(p => p.LastWriteTime).LastOrDefault();
                     if (pdf == null)
                         continue;
-                    Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -")
+                    Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf.FullName + "\" -")
                         { UseShellExecute = false, RedirectStandardOutput = true });
                     strText = pdftotext.StandardOutput.ReadToEnd();
                     pdftotext.WaitForExit();
                 }
                 Assert.Contains("Sprzedaż wg towarów", strText);
+                // Every row, and with the default columns the last one, Stan, fits inside the right margin too.
+                string[] arLines = strText.Split('\n').Select(l => l.TrimEnd()).ToArray();
+                Assert.Contains(arLines, l => l.EndsWith("Stan"));
                 foreach (DataRowView row in Harness.Grid(form).dataView)
-                    Assert.Contains(row["w_Nazwa"].ToString(), strText);
+                    Assert.Contains(arLines, l => l.Contains(row["w_Nazwa"].ToString())
+                        && l.EndsWith(" " + ((decimal)row["w_Stan"]).ToString("#,##0.00")));
                 foreach (string strLabel in m_arTotals)
                     Assert.Contains(Harness.Get<Label>(form, strLabel).Text, strText);
             }

@@ -32,6 +32,12 @@ namespace KJReport_2_0
         /// </summary>
         float m_fUnit;
 
+        /// <summary>
+        /// Page units of a hundredth of an inch of column width: the columns wider than the room
+        /// between the margins are narrowed all by one factor to fill it.
+        /// </summary>
+        float m_fColumnUnit;
+
         DataView m_DataSource;
         int m_nRow;
 
@@ -128,6 +134,11 @@ namespace KJReport_2_0
             float fTop = MarginTop * m_fUnit;
             float fBottom = (e.MarginBounds.Bottom + e.PageSettings.Margins.Bottom - MarginBottom) * m_fUnit;
             g.SetClip(RectangleF.FromLTRB(fLeft, fTop, fRight, fBottom));
+            int nWidth = 0;
+            foreach (ReportColumn column in Columns)
+                if (column.Visible)
+                    nWidth += column.Width;
+            m_fColumnUnit = nWidth * m_fUnit > fRight - fLeft ? (fRight - fLeft) / nWidth : m_fUnit;
             // The rows end above the footer's line.
             fBottom -= Font.GetHeight(g);
             float fLine = Font.GetHeight(g) * LineHeightPercent / 100f;
@@ -174,8 +185,8 @@ namespace KJReport_2_0
             {
                 if (!Columns[i].Visible)
                     continue;
-                DrawCell(g, A_Text(i), A_Font, new RectangleF(x, y, Columns[i].Width * m_fUnit, A_fHeight), Columns[i].Align);
-                x += Columns[i].Width * m_fUnit;
+                DrawCell(g, A_Text(i), A_Font, new RectangleF(x, y, Columns[i].Width * m_fColumnUnit, A_fHeight), Columns[i].Align);
+                x += Columns[i].Width * m_fColumnUnit;
             }
         } // DrawLine.
 
