@@ -43,6 +43,7 @@ namespace SprzedazWgAsortymentuExt
         {
             frmMain f = new frmMain((Connection)pZestawienieComDane.Connection);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }

@@ -123,7 +123,7 @@ namespace SprzedazWgAsortymentuExt {
 
             string strConn = "";
             strConn = con.ConnectionString;
-            if (!strConn[strConn.Length - 1].Equals(";"))
+            if (!strConn[strConn.Length - 1].Equals(';'))
                 strConn += ";";
             // Connection string obiektu OLEDB powstaje na bazie obiektu ADODB.
             //  Dlatego do connection stringa dopisywane są jeszcze parametry obiektu OLEDB.
@@ -870,8 +870,8 @@ namespace SprzedazWgAsortymentuExt {
             }
 
             // todTable exists only when nCecha > 0, which is the same condition it was filled
-            // under at the top. If no product has the feature, strProduct stays empty and no
-            // feature filter is added.
+            // under at the top. If no product has the feature, strProduct stays empty and the
+            // filter lets no position through.
             if (nCecha > 0) {
                 // Dodatkowe filtrowanie po cesze towaru.
                 strProduct = string.Empty;
@@ -884,6 +884,8 @@ namespace SprzedazWgAsortymentuExt {
 
                 if (strProduct.Length > 0)
                     strQuery += " AND (ISNULL(ob_TowId, 0) IN (" + strProduct + "))";
+                else
+                    strQuery += " AND 1 = 0";
             }
 
             strQuery += " GROUP BY ob_TowId";
@@ -1312,6 +1314,7 @@ namespace SprzedazWgAsortymentuExt {
 
             oRetVal = myKey.GetValue("RowHeight", size);
             Int32.TryParse(oRetVal.ToString(), out size);
+            myKey.Close();
 
             gv.RowHeight = size;
 
@@ -1456,6 +1459,7 @@ namespace SprzedazWgAsortymentuExt {
                         myKey.SetValue("Width", Width);
                         myKey.SetValue("Height", Height);
                     }
+                    myKey.Close();
                 }
             }
 
@@ -1466,8 +1470,10 @@ namespace SprzedazWgAsortymentuExt {
             if (myKey == null)
                 myKey = Registry.CurrentUser.CreateSubKey(strRegistryPath);
 
-            if (myKey != null)
+            if (myKey != null) {
                 myKey.SetValue("RowHeight", myResultGrid.RowHeight);
+                myKey.Close();
+            }
 
         } // WriteToRegistry.
         
@@ -1964,6 +1970,7 @@ namespace SprzedazWgAsortymentuExt {
                 previewDialog.Document = doc;
                 previewDialog.WindowState = FormWindowState.Maximized;
                 previewDialog.ShowDialog();
+                previewDialog.Dispose();
                 return;
             }
 

@@ -70,7 +70,7 @@ namespace SprzedazWgAsortymentuExt.Tests
         [InlineData("lRodzajElementu", "rodzaj U", "(Usługa jednorazowa),Transport", "2,000", 0)]
         [InlineData("lGrupa", "grupa", "Sok jabłkowy,Woda mineralna", "17,000", 170)]
         [InlineData("lCecha", "cecha", "Czekolada l'Orange,Woda mineralna", "16,000", 127)]
-        [InlineData("lCecha", "cecha bez towarów", "(Usługa jednorazowa),Czekolada l'Orange,Skrzynka zwrotna,Sok jabłkowy,Transport,Woda mineralna,Zestaw prezentowy", "27,000", 180)]
+        [InlineData("lCecha", "cecha bez towarów", "", "0,000", 0)]
         [InlineData("lMagazyn", "magazyn", "Czekolada l'Orange,Skrzynka zwrotna,Woda mineralna,Zestaw prezentowy", "10,000", 27)]
         [InlineData("lMagazyn", "magazyn bez dokumentów", "", "0,000", 0)]
         [InlineData("lTowar", "nazwa od początku", "Woda mineralna", "12,000", 120)]
