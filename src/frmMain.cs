@@ -121,8 +121,7 @@ namespace SprzedazWgAsortymentuExt {
             //
             InitializeComponent();
 
-            string strConn = "";
-            strConn = con.ConnectionString;
+            string strConn = con.ConnectionString;
             if (!strConn[strConn.Length - 1].Equals(';'))
                 strConn += ";";
             // Connection string obiektu OLEDB powstaje na bazie obiektu ADODB.
@@ -1050,8 +1049,8 @@ namespace SprzedazWgAsortymentuExt {
             myColStyle.HeaderText = string.Empty;
             myColStyle.ReadOnly = false;
             ((DataGridBoolColumn)myColStyle).AllowNull = false;
-            ((DataGridBoolColumn)myColStyle).TrueValue = (int)1;
-            ((DataGridBoolColumn)myColStyle).FalseValue = (int)0;
+            ((DataGridBoolColumn)myColStyle).TrueValue = 1;
+            ((DataGridBoolColumn)myColStyle).FalseValue = 0;
             myGridStyle.GridColumnStyles.Add(myColStyle);
 
             for (int i = 0; i < m_listColumns.Length; ++i) {
@@ -2005,7 +2004,7 @@ namespace SprzedazWgAsortymentuExt {
                     // Items 1 to 9 get "&" for a keyboard shortcut; higher numbers get none.
                     // Either way the number plus a space takes three characters, which SortList
                     // cuts off. Item names are "mn" plus the column suffix.
-                    mnUporzadkuj.DropDownItems.Add(new ToolStripMenuItem(($"{(nSortNo < 10 ? "&" : "")}{nSortNo} {m_listColumns[i].Name}"),
+                    mnUporzadkuj.DropDownItems.Add(new ToolStripMenuItem($"{(nSortNo < 10 ? "&" : "")}{nSortNo} {m_listColumns[i].Name}",
                         null, new EventHandler(SortList),
                         m_listColumns[i].SourceName.Replace("w_", "mn")));
                 }
